@@ -1,0 +1,7 @@
+namespace EvroMex.Entities.Request
+{
+    public class CancelLeaveRequest : BaseRequest
+    {
+        public int leaveAppliedID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvroMex.Entities.Request
+{
+    public class HolidayRequest : BaseRequest
+    {
+        public int allHolidays { get; set; }
+    }
+}
