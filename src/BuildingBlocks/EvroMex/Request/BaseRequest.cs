@@ -1,0 +1,6 @@
+namespace EvroMex.Entities.Request
+{
+    public class BaseRequest
+    {
+    }
+}
