@@ -25,12 +25,13 @@ namespace EvroMex.Tests
         }
 
         [Fact]
-        public void EmployeeImageSentEmptyReadsAsNoImage()
+        public void EmployeeKeepsPhoneNumberAndImageSentEmptyReadsAsNoImage()
         {
             Assert.Null(Bind<RequestEmployee>("{\"name\":\"Ana\",\"employeeImage\":\"\"}").EmployeeImage);
 
-            var employee = Bind<RequestEmployee>("{\"name\":\"Ana\",\"employeeImage\":\"AQI=\"}");
+            var employee = Bind<RequestEmployee>("{\"name\":\"Ana\",\"contactNumber\":\"09876543210\",\"employeeImage\":\"AQI=\"}");
             Assert.Equal("Ana", employee.Name);
+            Assert.Equal("09876543210", employee.ContactNumber);
             Assert.Equal(new byte[] { 1, 2 }, employee.EmployeeImage);
         }
 

@@ -8,7 +8,7 @@ namespace EvroMex.Entities.Request
         public int? EmpCode { get; set; }
         public string Name { get; set; }
         public string Email { get; set; }
-        public int? ContactNumber { get; set; }
+        public string ContactNumber { get; set; }
 
         private byte[] _employeeImage;
         public byte[] EmployeeImage
